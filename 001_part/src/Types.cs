@@ -223,24 +223,6 @@ namespace std
     internal struct du { }
     internal struct dx { }
     internal struct ea { }
-    internal struct _Iterator_base0 { }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct _Iterator_base12 { }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct _Container_base12 { }
-    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct _Exception_ptr { }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct locale { }
-
-    [StructLayout(LayoutKind.Explicit, Size = 24)]
-    internal unsafe struct exception
-    {
-        [FieldOffset(8)] internal sbyte* _Mywhat;
-        [FieldOffset(16)] internal bool _Mydofree;
-    }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct runtime_error { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct system_error { }
-    internal struct ios_base
-    {
-        [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct failure { }
-    }
 }
 
 namespace boost

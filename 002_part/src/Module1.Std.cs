@@ -1,7 +1,9 @@
 using System;
+using System.Runtime.InteropServices;
 
 // Standard library members that both parts need, written once over raw words and compiled into
-// each part: the red-black tree under every set of pointers, and string assignment.
+// each part: the red-black tree under every set of pointers, string assignment, and the types that
+// both parts pass by pointer.
 internal partial class Module1
 {
     #region set tree
@@ -226,4 +228,27 @@ internal partial class Module1
         return old;
     }
     #endregion
+}
+
+namespace std
+{
+    // The standard library types that both parts pass by pointer.
+    internal struct _Iterator_base0 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct _Iterator_base12 { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct _Container_base12 { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct _Exception_ptr { }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct locale { }
+
+    [StructLayout(LayoutKind.Explicit, Size = 24)]
+    internal unsafe struct exception
+    {
+        [FieldOffset(8)] internal sbyte* _Mywhat;
+        [FieldOffset(16)] internal bool _Mydofree;
+    }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct runtime_error { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct system_error { }
+    internal struct ios_base
+    {
+        [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct failure { }
+    }
 }

@@ -34,10 +34,6 @@ namespace std
     internal struct dw { }
     internal struct bo { }
     internal struct bidirectional_iterator_tag { }
-    internal struct _Iterator_base0 { }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct _Iterator_base12 { }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct _Container_base12 { }
-    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct _Exception_ptr { }
 
     // The set of ClrAlignment pointers: hn, ht and hs begin with _Myhead and _Mysize; hj and hu
     // are its iterators, hx the pair of iterator and bool, hr the pair of two iterators.
@@ -59,24 +55,10 @@ namespace std
     // The iterator of the ClrSearchEngine pointer set.
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct it { }
 
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct locale { }
     [StructLayout(LayoutKind.Explicit, Size = 16)]
     internal struct _Locimp
     {
         [FieldOffset(8)] internal ulong _Refcount;
-    }
-
-    [StructLayout(LayoutKind.Explicit, Size = 24)]
-    internal unsafe struct exception
-    {
-        [FieldOffset(8)] internal sbyte* _Mywhat;
-        [FieldOffset(16)] internal bool _Mydofree;
-    }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct runtime_error { }
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct system_error { }
-    internal struct ios_base
-    {
-        [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct failure { }
     }
 }
 
