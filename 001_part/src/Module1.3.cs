@@ -8,12 +8,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void lnk(std.exception* self)
 	{
-		if (self->_Mydofree)
-		{
-			free(self->_Mywhat);
-		}
-		self->_Mywhat = null;
-		self->_Mydofree = false;
+		_Tidy(self);
 	}
 
 	/// <summary>
@@ -22,11 +17,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void lms(long _Ptr)
 	{
-		UInt64* refcount = (UInt64*)(_Ptr + 8);
-		if (*refcount < UInt64.MaxValue)
-		{
-			(*refcount)++;
-		}
+		_Incref((void*)_Ptr);
 	}
 
 	/// <summary>

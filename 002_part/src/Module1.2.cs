@@ -33,22 +33,13 @@ internal partial class Module1
     #region exception and locale
     unsafe internal static void fbf(exception* a)
     {
-        // ~exception: frees the what-string when the exception owns it.
-        if (a->_Mydofree)
-        {
-            free(a->_Mywhat);
-        }
-        a->_Mywhat = null;
-        a->_Mydofree = false;
+        // ~exception
+        _Tidy(a);
     }
 
     unsafe internal static void fat(_Locimp* f)
     {
-        // _Incref: the reference count stops at its largest value.
-        if (f->_Refcount < ulong.MaxValue)
-        {
-            f->_Refcount++;
-        }
+        _Incref(f);
     }
     #endregion
 

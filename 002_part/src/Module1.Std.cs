@@ -228,6 +228,31 @@ internal partial class Module1
         return old;
     }
     #endregion
+
+    #region exception and locale
+    internal unsafe static void _Tidy(std.exception* a)
+    {
+        // Frees the what-string when the exception owns it, with the C runtime's free, and clears
+        // both fields.
+        if (a->_Mydofree)
+        {
+            free(a->_Mywhat);
+        }
+        a->_Mywhat = null;
+        a->_Mydofree = false;
+    }
+
+    internal unsafe static void _Incref(void* _Facet)
+    {
+        // Adds one to the reference count, the word after the vtable, which stops at its largest
+        // value.
+        ulong* refcount = (ulong*)_Facet + 1;
+        if (*refcount < ulong.MaxValue)
+        {
+            (*refcount)++;
+        }
+    }
+    #endregion
 }
 
 namespace std

@@ -55,11 +55,8 @@ namespace std
     // The iterator of the ClrSearchEngine pointer set.
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct it { }
 
-    [StructLayout(LayoutKind.Explicit, Size = 16)]
-    internal struct _Locimp
-    {
-        [FieldOffset(8)] internal ulong _Refcount;
-    }
+    // The locale implementation: its vtable word, then its reference count.
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct _Locimp { }
 }
 
 namespace boost

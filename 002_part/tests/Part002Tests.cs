@@ -238,15 +238,16 @@ public unsafe class Part002Tests
         Assert.Equal(11L, ((long*)&to)[0]);
 
         _Locimp imp;
-        imp._Refcount = 1;
+        ulong* refcount = (ulong*)&imp + 1;
+        *refcount = 1;
         locale one, two;
         *(long*)&one = (long)&imp;
         Module1.dfq(&two, &one);
         Assert.Equal((long)&imp, *(long*)&two);
-        Assert.Equal(2UL, imp._Refcount);
-        imp._Refcount = ulong.MaxValue;
+        Assert.Equal(2UL, *refcount);
+        *refcount = ulong.MaxValue;
         Module1.dfq(&two, &one);
-        Assert.Equal(ulong.MaxValue, imp._Refcount);
+        Assert.Equal(ulong.MaxValue, *refcount);
     }
 
     [Fact]
