@@ -900,7 +900,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// This inserts the value in front of the list head, which is the node jiv builds. The false
+	/// This inserts the value into the set, in the new node that jiv builds. The false
 	/// argument is passed through to jeh, and the iterator is written into the caller-supplied
 	/// result, which is also returned.
 	/// </summary>

@@ -242,8 +242,8 @@ internal partial class Module1
     #region max_size
     unsafe internal static ulong dia(bp* a)
     {
-        // Largest element count this allocator reports; the other max_size helpers below return
-        // smaller limits that shrink as the element gets bigger.
+        // Largest element count this string reports, one below its allocator's limit (dih); the
+        // wide ones below (did, dij) return smaller limits, as their element is bigger.
         return 18446744073709551614ul;
     }
     unsafe internal static ulong did(cb* a)
@@ -344,7 +344,7 @@ internal partial class Module1
     unsafe internal static ClrAlignment** dkj(hj* a)
     {
         // The element pointer lies 24 bytes past the node address stored in the iterator; on
-        // 64-bit this is two 8-byte links plus 8 more bytes, so a node at 0x1000 yields its value
+        // 64-bit this is the three 8-byte links, so a node at 0x1000 yields its value
         // at 0x1018.
         return (ClrAlignment**)(*(long*)a + 24L);
     }
