@@ -321,7 +321,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void ipa(std.ob* self, std.kq._Node* _Ptr, ulong __unnamed001)
 	{
-		delete((void*)_Ptr);
+		delete(_Ptr);
 	}
 
 	internal unsafe static std.kw._Node** ipf(std.kw._Node* _Pnode)
@@ -342,7 +342,7 @@ internal partial class Module1
 
 	internal unsafe static void iph(std.od* self, std.kw._Node* _Ptr, ulong __unnamed001)
 	{
-		delete((void*)_Ptr);
+		delete(_Ptr);
 	}
 
 	internal unsafe static std.lc._Node** ipm(std.lc._Node* _Pnode)
@@ -363,7 +363,7 @@ internal partial class Module1
 
 	internal unsafe static void ipo(std.of* self, std.lc._Node* _Ptr, ulong __unnamed001)
 	{
-		delete((void*)_Ptr);
+		delete(_Ptr);
 	}
 
 	internal unsafe static std.li._Node** ipt(std.li._Node* _Pnode)
@@ -384,7 +384,7 @@ internal partial class Module1
 
 	internal unsafe static void ipv(std.oh* self, std.li._Node* _Ptr, ulong __unnamed001)
 	{
-		delete((void*)_Ptr);
+		delete(_Ptr);
 	}
 
 	internal unsafe static std.lo._Node** iqa(std.lo._Node* _Pnode)
@@ -405,7 +405,7 @@ internal partial class Module1
 
 	internal unsafe static void iqc(std.oj* self, std.lo._Node* _Ptr, ulong __unnamed001)
 	{
-		delete((void*)_Ptr);
+		delete(_Ptr);
 	}
 
 	internal unsafe static std.lu._Node** iqh(std.lu._Node* _Pnode)
@@ -426,7 +426,7 @@ internal partial class Module1
 
 	internal unsafe static void iqj(std.ol* self, std.lu._Node* _Ptr, ulong __unnamed001)
 	{
-		delete((void*)_Ptr);
+		delete(_Ptr);
 	}
 
 	internal unsafe static std.ma._Node** iqo(std.ma._Node* _Pnode)
@@ -447,7 +447,7 @@ internal partial class Module1
 
 	internal unsafe static void iqq(std.oo* self, std.ma._Node* _Ptr, ulong __unnamed001)
 	{
-		delete((void*)_Ptr);
+		delete(_Ptr);
 	}
 
 	internal unsafe static std.mg._Node** iqv(std.mg._Node* _Pnode)
@@ -468,7 +468,7 @@ internal partial class Module1
 
 	internal unsafe static void iqx(std.os* self, std.mg._Node* _Ptr, ulong __unnamed001)
 	{
-		delete((void*)_Ptr);
+		delete(_Ptr);
 	}
 
 	internal unsafe static std.mm._Node** irc(std.mm._Node* _Pnode)
@@ -489,7 +489,7 @@ internal partial class Module1
 
 	internal unsafe static void ire(std.ou* self, std.mm._Node* _Ptr, ulong __unnamed001)
 	{
-		delete((void*)_Ptr);
+		delete(_Ptr);
 	}
 
 	internal unsafe static std.ms._Node** irj(std.ms._Node* _Pnode)
@@ -510,7 +510,7 @@ internal partial class Module1
 
 	internal unsafe static void irl(std.ow* self, std.ms._Node* _Ptr, ulong __unnamed001)
 	{
-		delete((void*)_Ptr);
+		delete(_Ptr);
 	}
 
 	internal unsafe static std.my._Node** irq(std.my._Node* _Pnode)
@@ -531,7 +531,7 @@ internal partial class Module1
 
 	internal unsafe static void irs(std.oy* self, std.my._Node* _Ptr, ulong __unnamed001)
 	{
-		delete((void*)_Ptr);
+		delete(_Ptr);
 	}
 
 	internal unsafe static std.nf._Node** irx(std.nf._Node* _Pnode)
@@ -552,7 +552,7 @@ internal partial class Module1
 
 	internal unsafe static void irz(std.pa* self, std.nf._Node* _Ptr, ulong __unnamed001)
 	{
-		delete((void*)_Ptr);
+		delete(_Ptr);
 	}
 
 	internal unsafe static std.nl._Node** ise(std.nl._Node* _Pnode)
@@ -573,7 +573,7 @@ internal partial class Module1
 
 	internal unsafe static void isi(std.pc* self, std.nl._Node* _Ptr, ulong __unnamed001)
 	{
-		delete((void*)_Ptr);
+		delete(_Ptr);
 	}
 
 	internal unsafe static boost.detail.function.pd* isj(boost.kl* self)

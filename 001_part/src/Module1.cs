@@ -1,6 +1,5 @@
 using System;
 using System.Diagnostics;
-using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 using System.Security;
@@ -20,7 +19,7 @@ internal partial class Module1
         // The count is in characters, not bytes, so it is scaled by sizeof(char), which is 2 in
         // C#: 10 characters move 20 bytes. memmove allows the source and destination ranges to
         // overlap.
-        return (char*)memmove((void*)_S1, (void*)_S2, (_N) * sizeof(char));
+        return (char*)memmove(_S1, _S2, (_N) * sizeof(char));
     }
 
     internal unsafe static char* hlv(char* _First1, char* _First2, UInt64 _Count)
@@ -38,7 +37,7 @@ internal partial class Module1
     internal unsafe static SByte* hly(SByte* _First1, SByte* _First2, UInt64 _Count)
     {
         // For SByte the element size is 1, so _Count is already a byte count and needs no scaling.
-        return (SByte*)memmove((void*)_First1, (void*)_First2, _Count);
+        return (SByte*)memmove(_First1, _First2, _Count);
     }
 
     internal unsafe static void hlz(SByte* _Left, SByte* _Right)
@@ -569,7 +568,7 @@ internal partial class Module1
         }
         // The same address is returned even when it was just deleted, so callers must not
         // dereference it when bit 0 of c was set.
-        return (void*)a;
+        return a;
     }
 
     internal unsafe static std.br* idf(std.br* a, std.br* _Right)

@@ -13,20 +13,20 @@ internal partial class Module1
     [SpecialName]
     unsafe internal static _Exception_ptr* dfc(_Exception_ptr* a, _Exception_ptr* _Rhs)
     {
-        __ExceptionPtrCopy((void*)a, (void*)_Rhs);
+        __ExceptionPtrCopy(a, _Rhs);
         return a;
     }
     unsafe internal static char* wmemmove(char* _S1, char* _S2, ulong _N)
     {
         // Length is in UTF-16 code units, so the byte count is twice the count: 10 characters move
         // 20 bytes. memmove allows the source and destination ranges to overlap.
-        return (char*)memmove((void*)_S1, (void*)_S2, 2ul * _N);
+        return (char*)memmove(_S1, _S2, 2ul * _N);
     }
     unsafe internal static char* dfe(char* _First1, char* _First2, ulong _Count)
     {
         // Same doubling as wmemmove: _Count characters become 2 * _Count bytes for an overlap-safe
         // move.
-        return (char*)memmove((void*)_First1, (void*)_First2, 2ul * _Count);
+        return (char*)memmove(_First1, _First2, 2ul * _Count);
     }
     unsafe internal static void dff(char* _Left, char* _Right)
     {
@@ -36,7 +36,7 @@ internal partial class Module1
     unsafe internal static sbyte* dfh(sbyte* _First1, sbyte* _First2, ulong _Count)
     {
         // Single-byte elements, so the count is used as a byte count unchanged.
-        return (sbyte*)memmove((void*)_First1, (void*)_First2, _Count);
+        return (sbyte*)memmove(_First1, _First2, _Count);
     }
     unsafe internal static void dfi(sbyte* _Left, sbyte* _Right)
     {
@@ -124,7 +124,7 @@ internal partial class Module1
     {
         // Allocates a new strong handle so the managed wrapper stays alive while native code holds
         // only the handle value; each such handle must later be released by dhb exactly once.
-        IntPtr nativePtr = (IntPtr)GCHandle.Alloc((Object)t);
+        IntPtr nativePtr = (IntPtr)GCHandle.Alloc(t);
         *(long*)a = (long)nativePtr.ToPointer();
         return a;
     }
@@ -162,7 +162,7 @@ internal partial class Module1
 
     unsafe internal static ce* dhc(ce* a, ProgressWrapper t)
     {
-        IntPtr nativePtr = (IntPtr)GCHandle.Alloc((Object)t);
+        IntPtr nativePtr = (IntPtr)GCHandle.Alloc(t);
         *(long*)a = (long)nativePtr.ToPointer();
         return a;
     }
@@ -231,11 +231,11 @@ internal partial class Module1
     unsafe internal static void dhu(dn* a, sbyte* _Ptr, ulong __unnamed001)
     {
         // The size argument is ignored; the pointer is released with the one-argument delete.
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
     unsafe internal static void dhz(dq* a, char* _Ptr, ulong __unnamed001)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
     #endregion
 
@@ -283,7 +283,7 @@ internal partial class Module1
     {
         // The handle is allocated with a null target so that djy can later set the target in place
         // without allocating again; djz returns null until then.
-        IntPtr nativePtr = (IntPtr)GCHandle.Alloc((Object)null);
+        IntPtr nativePtr = (IntPtr)GCHandle.Alloc(null);
         *(long*)a = (long)nativePtr.ToPointer();
         return a;
     }
@@ -415,7 +415,7 @@ internal partial class Module1
 
     unsafe internal static void dle(hw* a, hs._Node* _Ptr, ulong __unnamed001)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
     unsafe internal static hu* dlg(hu* a, hs._Node* _Pnode, ht* _Plist)
     {
@@ -444,7 +444,7 @@ internal partial class Module1
     {
         // The final false argument is passed through to dme unchanged together with the node from
         // dmo.
-        dme((hn*)a, f, dmo((ht*)a, _Val), false);
+        dme(a, f, dmo((ht*)a, _Val), false);
         return f;
     }
 
@@ -553,7 +553,7 @@ internal partial class Module1
             // delete called here does nothing.
             if (!ok)
             {
-                delete((void*)ptr, (void*)_Pdest);
+                delete(ptr, _Pdest);
             }
         }
     }
@@ -580,7 +580,7 @@ internal partial class Module1
         {
             if (!ok)
             {
-                delete((void*)ptr, (void*)_Ptr);
+                delete(ptr, _Ptr);
             }
         }
     }
@@ -591,7 +591,7 @@ internal partial class Module1
     {
         // Strings are held by handle just like the wrappers; drl reads the target back and dok
         // frees it once.
-        IntPtr nativePtr = (IntPtr)GCHandle.Alloc((Object)t);
+        IntPtr nativePtr = (IntPtr)GCHandle.Alloc(t);
         *(long*)a = (long)nativePtr.ToPointer();
         return a;
     }
@@ -620,7 +620,7 @@ internal partial class Module1
     #region SpectrumWrapper
     unsafe internal static ic* dol(ic* a, SpectrumWrapper t)
     {
-        IntPtr nativePtr = (IntPtr)GCHandle.Alloc((Object)t);
+        IntPtr nativePtr = (IntPtr)GCHandle.Alloc(t);
         *(long*)a = (long)nativePtr.ToPointer();
         return a;
     }
@@ -649,7 +649,7 @@ internal partial class Module1
     #region ChromatogramWrapper
     unsafe internal static ie* don(ie* a, ChromatogramWrapper t)
     {
-        IntPtr nativePtr = (IntPtr)GCHandle.Alloc((Object)t);
+        IntPtr nativePtr = (IntPtr)GCHandle.Alloc(t);
         *(long*)a = (long)nativePtr.ToPointer();
         return a;
     }
@@ -678,7 +678,7 @@ internal partial class Module1
     #region DataMapInfoWrapper
     unsafe internal static ig* dop(ig* a, DataMapInfoWrapper t)
     {
-        IntPtr nativePtr = (IntPtr)GCHandle.Alloc((Object)t);
+        IntPtr nativePtr = (IntPtr)GCHandle.Alloc(t);
         *(long*)a = (long)nativePtr.ToPointer();
         return a;
     }
@@ -707,7 +707,7 @@ internal partial class Module1
     #region SampleSetWrapper
     unsafe internal static ih* dor(ih* a, SampleSetWrapper t)
     {
-        IntPtr nativePtr = (IntPtr)GCHandle.Alloc((Object)t);
+        IntPtr nativePtr = (IntPtr)GCHandle.Alloc(t);
         *(long*)a = (long)nativePtr.ToPointer();
         return a;
     }
@@ -736,7 +736,7 @@ internal partial class Module1
     #region DataSetWrapper
     unsafe internal static ii* dot(ii* a, DataSetWrapper t)
     {
-        IntPtr nativePtr = (IntPtr)GCHandle.Alloc((Object)t);
+        IntPtr nativePtr = (IntPtr)GCHandle.Alloc(t);
         *(long*)a = (long)nativePtr.ToPointer();
         return a;
     }
@@ -765,7 +765,7 @@ internal partial class Module1
     #region DataGroupNodeWrapper
     unsafe internal static ij* dov(ij* a, DataGroupNodeWrapper t)
     {
-        IntPtr nativePtr = (IntPtr)GCHandle.Alloc((Object)t);
+        IntPtr nativePtr = (IntPtr)GCHandle.Alloc(t);
         *(long*)a = (long)nativePtr.ToPointer();
         return a;
     }
@@ -794,7 +794,7 @@ internal partial class Module1
     #region XYDataWrapper
     unsafe internal static ik* dox(ik* a, XYDataWrapper t)
     {
-        IntPtr nativePtr = (IntPtr)GCHandle.Alloc((Object)t);
+        IntPtr nativePtr = (IntPtr)GCHandle.Alloc(t);
         *(long*)a = (long)nativePtr.ToPointer();
         return a;
     }
@@ -823,7 +823,7 @@ internal partial class Module1
     #region PeaksWrapper
     unsafe internal static il* doz(il* a, PeaksWrapper t)
     {
-        IntPtr nativePtr = (IntPtr)GCHandle.Alloc((Object)t);
+        IntPtr nativePtr = (IntPtr)GCHandle.Alloc(t);
         *(long*)a = (long)nativePtr.ToPointer();
         return a;
     }
@@ -852,7 +852,7 @@ internal partial class Module1
     #region ClrVariant
     unsafe internal static im* dpb(im* a, ClrVariant t)
     {
-        IntPtr nativePtr = (IntPtr)GCHandle.Alloc((Object)t);
+        IntPtr nativePtr = (IntPtr)GCHandle.Alloc(t);
         *(long*)a = (long)nativePtr.ToPointer();
         return a;
     }
@@ -881,7 +881,7 @@ internal partial class Module1
     #region GraphicsWrapper
     unsafe internal static io* dpd(io* a, GraphicsWrapper t)
     {
-        IntPtr nativePtr = (IntPtr)GCHandle.Alloc((Object)t);
+        IntPtr nativePtr = (IntPtr)GCHandle.Alloc(t);
         *(long*)a = (long)nativePtr.ToPointer();
         return a;
     }
@@ -910,7 +910,7 @@ internal partial class Module1
     #region MouseEventWrapper
     unsafe internal static ip* dpf(ip* a, MouseEventWrapper t)
     {
-        IntPtr nativePtr = (IntPtr)GCHandle.Alloc((Object)t);
+        IntPtr nativePtr = (IntPtr)GCHandle.Alloc(t);
         *(long*)a = (long)nativePtr.ToPointer();
         return a;
     }
@@ -939,7 +939,7 @@ internal partial class Module1
     #region KeyEventWrapper
     unsafe internal static iq* dph(iq* a, KeyEventWrapper t)
     {
-        IntPtr nativePtr = (IntPtr)GCHandle.Alloc((Object)t);
+        IntPtr nativePtr = (IntPtr)GCHandle.Alloc(t);
         *(long*)a = (long)nativePtr.ToPointer();
         return a;
     }
@@ -979,7 +979,7 @@ internal partial class Module1
     {
         // Same empty-handle pattern as djw: the target is null until drc sets it, and drd returns
         // null before that.
-        IntPtr nativePtr = (IntPtr)GCHandle.Alloc((Object)null);
+        IntPtr nativePtr = (IntPtr)GCHandle.Alloc(null);
         *(long*)a = (long)nativePtr.ToPointer();
         return a;
     }
