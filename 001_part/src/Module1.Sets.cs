@@ -319,7 +319,7 @@ internal partial class Module1
 	/// This frees one list node through the native delete. The count argument is ignored, so this
 	/// is only valid for a single node that came from operator new.
 	/// </summary>
-	internal unsafe static void ipa(std.ob* self, std.kq._Node* _Ptr, ulong __unnamed001)
+	internal unsafe static void ipa(std.ob* self, std.kq._Node* _Ptr, ulong _Count)
 	{
 		delete(_Ptr);
 	}
@@ -340,7 +340,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static void iph(std.od* self, std.kw._Node* _Ptr, ulong __unnamed001)
+	internal unsafe static void iph(std.od* self, std.kw._Node* _Ptr, ulong _Count)
 	{
 		delete(_Ptr);
 	}
@@ -361,7 +361,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static void ipo(std.of* self, std.lc._Node* _Ptr, ulong __unnamed001)
+	internal unsafe static void ipo(std.of* self, std.lc._Node* _Ptr, ulong _Count)
 	{
 		delete(_Ptr);
 	}
@@ -382,7 +382,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static void ipv(std.oh* self, std.li._Node* _Ptr, ulong __unnamed001)
+	internal unsafe static void ipv(std.oh* self, std.li._Node* _Ptr, ulong _Count)
 	{
 		delete(_Ptr);
 	}
@@ -403,7 +403,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static void iqc(std.oj* self, std.lo._Node* _Ptr, ulong __unnamed001)
+	internal unsafe static void iqc(std.oj* self, std.lo._Node* _Ptr, ulong _Count)
 	{
 		delete(_Ptr);
 	}
@@ -424,7 +424,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static void iqj(std.ol* self, std.lu._Node* _Ptr, ulong __unnamed001)
+	internal unsafe static void iqj(std.ol* self, std.lu._Node* _Ptr, ulong _Count)
 	{
 		delete(_Ptr);
 	}
@@ -445,7 +445,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static void iqq(std.oo* self, std.ma._Node* _Ptr, ulong __unnamed001)
+	internal unsafe static void iqq(std.oo* self, std.ma._Node* _Ptr, ulong _Count)
 	{
 		delete(_Ptr);
 	}
@@ -466,7 +466,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static void iqx(std.os* self, std.mg._Node* _Ptr, ulong __unnamed001)
+	internal unsafe static void iqx(std.os* self, std.mg._Node* _Ptr, ulong _Count)
 	{
 		delete(_Ptr);
 	}
@@ -487,7 +487,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static void ire(std.ou* self, std.mm._Node* _Ptr, ulong __unnamed001)
+	internal unsafe static void ire(std.ou* self, std.mm._Node* _Ptr, ulong _Count)
 	{
 		delete(_Ptr);
 	}
@@ -508,7 +508,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static void irl(std.ow* self, std.ms._Node* _Ptr, ulong __unnamed001)
+	internal unsafe static void irl(std.ow* self, std.ms._Node* _Ptr, ulong _Count)
 	{
 		delete(_Ptr);
 	}
@@ -529,7 +529,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static void irs(std.oy* self, std.my._Node* _Ptr, ulong __unnamed001)
+	internal unsafe static void irs(std.oy* self, std.my._Node* _Ptr, ulong _Count)
 	{
 		delete(_Ptr);
 	}
@@ -550,7 +550,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static void irz(std.pa* self, std.nf._Node* _Ptr, ulong __unnamed001)
+	internal unsafe static void irz(std.pa* self, std.nf._Node* _Ptr, ulong _Count)
 	{
 		delete(_Ptr);
 	}
@@ -571,7 +571,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static void isi(std.pc* self, std.nl._Node* _Ptr, ulong __unnamed001)
+	internal unsafe static void isi(std.pc* self, std.nl._Node* _Ptr, ulong _Count)
 	{
 		delete(_Ptr);
 	}
@@ -673,84 +673,71 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The list constructor reads the allocator-proxy argument into a local and does nothing else
-	/// with it. Node and size initialisation must therefore be done by the caller.
+	/// The set constructor keeps nothing of its comparator and allocator, which hold no state. The
+	/// head node and the size must therefore be set up by the caller.
 	/// </summary>
 	internal unsafe static std.kq* ity(std.kq* self, std.ix* _Parg, std.km* _Al)
 	{
-		std.ix ix = *_Parg;
 		return self;
 	}
 
 	internal unsafe static std.kw* iul(std.kw* self, std.iy* _Parg, std.ks* _Al)
 	{
-		std.iy iy = *_Parg;
 		return self;
 	}
 
 	internal unsafe static std.lc* iuy(std.lc* self, std.iz* _Parg, std.ky* _Al)
 	{
-		std.iz iz = *_Parg;
 		return self;
 	}
 
 	internal unsafe static std.li* ivl(std.li* self, std.ja* _Parg, std.le* _Al)
 	{
-		std.ja ja = *_Parg;
 		return self;
 	}
 
 	internal unsafe static std.lo* ivy(std.lo* self, std.jb* _Parg, std.lk* _Al)
 	{
-		std.jb jb = *_Parg;
 		return self;
 	}
 
 	internal unsafe static std.lu* iwl(std.lu* self, std.jc* _Parg, std.lq* _Al)
 	{
-		std.jc jc = *_Parg;
 		return self;
 	}
 
 	internal unsafe static std.ma* iwy(std.ma* self, std.jd* _Parg, std.lw* _Al)
 	{
-		std.jd jd = *_Parg;
 		return self;
 	}
 
 	internal unsafe static std.mg* ixl(std.mg* self, std.je* _Parg, std.mc* _Al)
 	{
-		std.je je = *_Parg;
 		return self;
 	}
 
 	internal unsafe static std.mm* ixy(std.mm* self, std.jf* _Parg, std.mi* _Al)
 	{
-		std.jf jf = *_Parg;
 		return self;
 	}
 
 	internal unsafe static std.ms* iyl(std.ms* self, std.jg* _Parg, std.mo* _Al)
 	{
-		std.jg jg = *_Parg;
 		return self;
 	}
 
 	internal unsafe static std.my* iyy(std.my* self, std.jh* _Parg, std.mu* _Al)
 	{
-		std.jh jh = *_Parg;
 		return self;
 	}
 
 	internal unsafe static std.nf* izl(std.nf* self, std.ji* _Parg, std.nb* _Al)
 	{
-		std.ji ji = *_Parg;
 		return self;
 	}
 
 	internal unsafe static std.nl* izs(std.nl* self, std.jj* _Parg, std.nh* _Al)
 	{
-		std.jj jj = *_Parg;
 		return self;
 	}
 

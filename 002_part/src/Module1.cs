@@ -228,12 +228,12 @@ internal partial class Module1
     #endregion
 
     #region Deallocator
-    unsafe internal static void dhu(dn* a, sbyte* _Ptr, ulong __unnamed001)
+    unsafe internal static void dhu(dn* a, sbyte* _Ptr, ulong _Count)
     {
         // The size argument is ignored; the pointer is released with the one-argument delete.
         delete(_Ptr);
     }
-    unsafe internal static void dhz(dq* a, char* _Ptr, ulong __unnamed001)
+    unsafe internal static void dhz(dq* a, char* _Ptr, ulong _Count)
     {
         delete(_Ptr);
     }
@@ -261,7 +261,7 @@ internal partial class Module1
     #endregion
 
     #region Allocator support
-    unsafe internal static void* @new(ulong __unnamed000, void* _Where)
+    unsafe internal static void* @new(ulong _Size, void* _Where)
     {
         // Placement form: no memory is allocated, and the given address is returned as is.
         return _Where;
@@ -413,7 +413,7 @@ internal partial class Module1
         return a;
     }
 
-    unsafe internal static void dle(hw* a, hs._Node* _Ptr, ulong __unnamed001)
+    unsafe internal static void dle(hw* a, hs._Node* _Ptr, ulong _Count)
     {
         delete(_Ptr);
     }
@@ -425,7 +425,6 @@ internal partial class Module1
 
     unsafe internal static hs* dls(hs* a, hk* _Parg, ho* _Al)
     {
-        hk arg = *_Parg;
         return a;
     }
 
@@ -533,9 +532,6 @@ internal partial class Module1
 
     unsafe internal static void dmz(ho* _Alval, ClrAlignment** _Pdest, ClrAlignment** _Src)
     {
-        // ptr keeps the original destination so the cleanup path in finally can use it after the
-        // try block.
-        ClrAlignment** ptr = _Pdest;
         bool ok = false;
 
         try
@@ -553,7 +549,7 @@ internal partial class Module1
             // delete called here does nothing.
             if (!ok)
             {
-                delete(ptr, _Pdest);
+                delete(_Pdest, _Pdest);
             }
         }
     }
@@ -565,7 +561,6 @@ internal partial class Module1
 
     unsafe internal static void dnc(ho* a, ClrAlignment** _Ptr, ClrAlignment** _Val)
     {
-        ClrAlignment** ptr = _Ptr;
         bool ok = false;
 
         try
@@ -580,7 +575,7 @@ internal partial class Module1
         {
             if (!ok)
             {
-                delete(ptr, _Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
