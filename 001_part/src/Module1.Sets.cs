@@ -47,8 +47,8 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// This builds an iterator holding only the node address. The owning list argument is ignored,
-	/// so two iterators over different lists compare equal when their node words match.
+	/// This builds an iterator holding only the node address. The owning set argument is ignored,
+	/// so two iterators over different sets compare equal when their node words match.
 	/// </summary>
 	internal unsafe static std.ii* inf(std.ii* self, std.kq._Node* _Pnode, std.kr* _Plist)
 	{
@@ -59,7 +59,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool ing(std.ii* self, std.ii* _Right)
 	{
-		// Equality compares the raw node addresses only. Two end iterators of the same list are
+		// Equality compares the raw node addresses only. Two end iterators of the same set are
 		// equal, and so are two null ones.
 		return *(long*)self == *(long*)_Right;
 	}
@@ -316,7 +316,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// This frees one list node through the native delete. The count argument is ignored, so this
+	/// This frees one set node through the native delete. The count argument is ignored, so this
 	/// is only valid for a single node that came from operator new.
 	/// </summary>
 	internal unsafe static void ipa(std.ob* self, std.kq._Node* _Ptr, ulong _Count)
@@ -1171,7 +1171,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Deallocating the element storage is a no-op here. Element slots live inside list nodes, and
+	/// Deallocating the element storage is a no-op here. Element slots live inside set nodes, and
 	/// those nodes are freed by the node-delete helpers instead.
 	/// </summary>
 	internal unsafe static void jei(std.km* self, kome.clr.ClrGraphics** _Ptr)

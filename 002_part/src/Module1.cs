@@ -189,7 +189,7 @@ internal partial class Module1
 
     #endregion
 
-    #region allocator dn
+    #region allocator<char>
 
     unsafe internal static dt* dhh(dt* a, dn* _Al)
     {
@@ -208,7 +208,7 @@ internal partial class Module1
 
     #endregion
 
-    #region allocator dq
+    #region allocator<wchar_t>
 
     unsafe internal static dw* dhn(dw* a, dq* _Al)
     {
@@ -340,7 +340,7 @@ internal partial class Module1
     }
     #endregion
 
-    #region ClrAlignment* list
+    #region ClrAlignment* set
     unsafe internal static ClrAlignment** dkj(hj* a)
     {
         // The element pointer lies 24 bytes past the node address stored in the iterator; on
@@ -581,7 +581,7 @@ internal partial class Module1
     }
     #endregion
 
-    #region string GCHandle: ib
+    #region String
     unsafe internal static ib* doj(ib* a, String t)
     {
         // Strings are held by handle just like the wrappers; drl reads the target back and dok
@@ -1054,10 +1054,10 @@ internal partial class Module1
     }
     #endregion
 
-    #region ClrSearchEngine* list
+    #region ClrSearchEngine* set
     unsafe internal static ClrSearchEngine** drq(it* a)
     {
-        // Same 24-byte node layout as dkj, applied to search engine list nodes.
+        // Same 24-byte node layout as dkj, applied to search engine set nodes.
         return (ClrSearchEngine**)(*(long*)a + 24L);
     }
 
@@ -1068,7 +1068,7 @@ internal partial class Module1
     }
     #endregion
 
-    #region allocator dn copy
+    #region allocator<char> copy
     unsafe internal static dn* dhj(dn* a)
     {
         return a;
