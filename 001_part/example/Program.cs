@@ -4,7 +4,7 @@ using kome.clr;
 // Runs part 001's jobs on made-up input and prints what each computed.
 unsafe static class Program
 {
-    static string Text(std.br* s)
+    static string Text(std.@string* s)
     {
         ulong* w = (ulong*)s;
         return new string(w[3] < 16 ? (sbyte*)s : *(sbyte**)s, 0, (int)w[2]);
@@ -76,7 +76,7 @@ unsafe static class Program
         Console.WriteLine("deleted plug-in function at 0x{0:X}", (long)Module1.iax(function, 1));
 
         // A part of one string assigned to another.
-        std.br name, part;
+        std.@string name, part;
         string text = "sample";
         for (int i = 0; i <= text.Length; i++) ((sbyte*)&name)[i] = i < text.Length ? (sbyte)text[i] : (sbyte)0;
         ((ulong*)&name)[2] = (ulong)text.Length;

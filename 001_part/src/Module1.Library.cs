@@ -58,7 +58,7 @@ internal partial class Module1
 	/// left. An offset past the end throws ArgumentOutOfRangeException. A heap buffer that a
 	/// outgrew goes back through hos.
 	/// </summary>
-	internal unsafe static std.br* hoc(std.br* a, std.br* _Right, UInt64 _Roff, UInt64 _Count)
+	internal unsafe static std.@string* hoc(std.@string* a, std.@string* _Right, UInt64 _Roff, UInt64 _Count)
 	{
 		SByte* old = _Assign(a, _Right, _Roff, _Count);
 		if (old != null)

@@ -306,13 +306,13 @@ internal partial class Module1
         delete(_Ptr);
     }
 
-    internal unsafe static UInt64 hoy(std.br* a)
+    internal unsafe static UInt64 hoy(std.@string* a)
     {
         // The limit is UInt64.MaxValue minus 1 (18446744073709551614).
         return 18446744073709551614UL;
     }
 
-    internal unsafe static UInt64 hpb(std.cd* a)
+    internal unsafe static UInt64 hpb(std.wstring* a)
     {
         // The limit is Int64.MaxValue minus 1.
         return 9223372036854775806UL;
@@ -571,7 +571,7 @@ internal partial class Module1
         return a;
     }
 
-    internal unsafe static std.br* idf(std.br* a, std.br* _Right)
+    internal unsafe static std.@string* idf(std.@string* a, std.@string* _Right)
     {
         // A start of 0 and a count of UInt64.MaxValue mean the whole of _Right is taken.
         return hoc(a, _Right, 0, UInt64.MaxValue);
@@ -732,7 +732,7 @@ internal partial class Module1
         return !(*((void**)_Right) == *((void**)a));
     }
 
-    internal unsafe static std.br* hoc(std.br* a, std.br* _Right)
+    internal unsafe static std.@string* hoc(std.@string* a, std.@string* _Right)
     {
         // Same as idf: start 0 with the largest count covers the full source.
         return hoc(a, _Right, 0, UInt64.MaxValue);

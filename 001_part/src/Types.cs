@@ -215,10 +215,7 @@ namespace std
     internal struct pb { }
     internal struct pc { }
 
-    // std::string: a 16-byte buffer (or the pointer to a longer text), then _Mysize and _Myres.
-    [StructLayout(LayoutKind.Sequential, Size = 32)] internal struct br { }
     internal struct bq { }
-    internal struct cd { }
     internal struct ds { }
     internal struct du { }
     internal struct dx { }

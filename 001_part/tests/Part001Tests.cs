@@ -9,7 +9,7 @@ public unsafe class Part001Tests
     [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
     delegate void Manager(long* input, long* output, int operation);
 
-    static void SetText(std.br* s, string text)
+    static void SetText(std.@string* s, string text)
     {
         ulong* w = (ulong*)s;
         sbyte* p = (sbyte*)s;
@@ -21,7 +21,7 @@ public unsafe class Part001Tests
         w[3] = Math.Max(15ul, (ulong)text.Length);
     }
 
-    static string Text(std.br* s)
+    static string Text(std.@string* s)
     {
         ulong* w = (ulong*)s;
         sbyte* p = w[3] < 16 ? (sbyte*)s : *(sbyte**)s;
@@ -251,7 +251,7 @@ public unsafe class Part001Tests
     [Fact]
     public void StringAssignmentTakesAPart()
     {
-        std.br a, b;
+        std.@string a, b;
         SetText(&a, "mz");
         SetText(&b, "spectrum of sample 12 at 3.5 minutes");
         Assert.True(Module1.idf(&a, &b) == &a);
@@ -264,7 +264,7 @@ public unsafe class Part001Tests
         Assert.Equal("minutes", Text(&a));
         Module1.hoc(&a, &b, 36, 1);
         Assert.Equal("", Text(&a));
-        std.br* right = &b;
-        Assert.Throws<ArgumentOutOfRangeException>(() => { std.br c; Module1.hoc(&c, right, 37, 1); });
+        std.@string* right = &b;
+        Assert.Throws<ArgumentOutOfRangeException>(() => { std.@string c; Module1.hoc(&c, right, 37, 1); });
     }
 }

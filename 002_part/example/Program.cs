@@ -6,13 +6,13 @@ using std;
 // Runs part 002's jobs on made-up input and prints what each computed.
 unsafe static class Program
 {
-    static string Text(bp* s)
+    static string Text(@string* s)
     {
         ulong* w = (ulong*)s;
         return new string(w[3] < 16 ? (sbyte*)s : *(sbyte**)s, 0, (int)w[2]);
     }
 
-    static void Set(bp* s, string text)
+    static void Set(@string* s, string text)
     {
         // A new string that fits in its 16-byte buffer.
         byte[] bytes = Encoding.ASCII.GetBytes(text + "\0");
@@ -69,7 +69,7 @@ unsafe static class Program
         Console.WriteLine("\nlower bound of 0x1800: 0x{0:X}", (long)*Module1.dkj(&found));
 
         // String assignment: a short string takes the text of a longer one.
-        bp left, right;
+        @string left, right;
         Set(&left, "peak");
         Set(&right, "retention time");
         Module1.dqz(&left, &right);

@@ -43,8 +43,8 @@ internal partial class Module1
     }
     #endregion
 
-    #region bp
-    unsafe internal static bp* dhe(bp* a, bp* _Right)
+    #region string
+    unsafe internal static @string* dhe(@string* a, @string* _Right)
     {
         // Assigns the whole of _Right; a heap buffer that a outgrew goes back through dhu.
         sbyte* old = _Assign(a, _Right, 0ul, ulong.MaxValue);

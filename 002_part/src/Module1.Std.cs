@@ -263,6 +263,9 @@ namespace std
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct _Container_base12 { }
     [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct _Exception_ptr { }
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct locale { }
+    // std::string: a 16-byte buffer (or the pointer to a longer text), then _Mysize and _Myres.
+    [StructLayout(LayoutKind.Sequential, Size = 32)] internal struct @string { }
+    internal struct wstring { }
 
     [StructLayout(LayoutKind.Explicit, Size = 24)]
     internal unsafe struct exception

@@ -240,13 +240,13 @@ internal partial class Module1
     #endregion
 
     #region max_size
-    unsafe internal static ulong dia(bp* a)
+    unsafe internal static ulong dia(@string* a)
     {
         // Largest element count this string reports, one below its allocator's limit (dih); the
         // wide ones below (did, dij) return smaller limits, as their element is bigger.
         return 18446744073709551614ul;
     }
-    unsafe internal static ulong did(cb* a)
+    unsafe internal static ulong did(wstring* a)
     {
         return 9223372036854775806ul;
     }
@@ -960,8 +960,8 @@ internal partial class Module1
     }
     #endregion
 
-    #region bp
-    unsafe internal static bp* dqz(bp* a, bp* _Right)
+    #region string
+    unsafe internal static @string* dqz(@string* a, @string* _Right)
     {
         return dhe(a, _Right);
     }

@@ -25,9 +25,6 @@ using System.Runtime.InteropServices;
 
 namespace std
 {
-    // std::string: a 16-byte buffer (or the pointer to a longer text), then _Mysize and _Myres.
-    [StructLayout(LayoutKind.Sequential, Size = 32)] internal struct bp { }
-    internal struct cb { }
     internal struct dn { }
     internal struct dq { }
     internal struct dt { }

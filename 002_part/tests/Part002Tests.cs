@@ -25,7 +25,7 @@ public unsafe class Part002Tests
 
     static long Key(hj* it) => (long)*Module1.dkj(it);
 
-    static void SetText(bp* s, string text)
+    static void SetText(@string* s, string text)
     {
         for (int i = 0; i < text.Length; i++) ((sbyte*)s)[i] = (sbyte)text[i];
         ((sbyte*)s)[text.Length] = 0;
@@ -33,7 +33,7 @@ public unsafe class Part002Tests
         ((ulong*)s)[3] = 15;
     }
 
-    static string Text(bp* s)
+    static string Text(@string* s)
     {
         ulong* w = (ulong*)s;
         sbyte* p = w[3] < 16 ? (sbyte*)s : *(sbyte**)s;
@@ -272,7 +272,7 @@ public unsafe class Part002Tests
     [Fact]
     public void StringAssignmentGrowsAndReusesItsBuffer()
     {
-        bp a, b;
+        @string a, b;
         SetText(&a, "mz");
         SetText(&b, "");
         Assert.True(Module1.dqz(&a, &b) == &a);
