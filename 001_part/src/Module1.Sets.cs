@@ -576,12 +576,12 @@ internal partial class Module1
 		delete(_Ptr);
 	}
 
-	internal unsafe static boost.detail.function.pd* isj(boost.kl* self)
+	internal unsafe static boost.detail.function.vtable_base* isj(boost.kl* self)
 	{
 		// The low bit of the stored word is masked off before the value is used as a pointer, so a
 		// word of 5 yields the address 4. The bit may be set as a tag, and the result must never
 		// be dereferenced without this mask.
-		return (boost.detail.function.pd*)((*(long*)self) & -2L);
+		return (boost.detail.function.vtable_base*)((*(long*)self) & -2L);
 	}
 
 	/// <summary>

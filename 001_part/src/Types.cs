@@ -242,7 +242,7 @@ namespace boost
     namespace detail.function
     {
         // The vtable: its first word is the manager function.
-        [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct pd { }
+        [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct vtable_base { }
     }
 }
 

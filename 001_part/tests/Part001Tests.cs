@@ -185,7 +185,7 @@ public unsafe class Part001Tests
         Module1.inc(&same, &trivial);
         Assert.False(Module1.iae((boost.function_base*)&same));
         Assert.True(Module1.iaf((boost.function_base*)&same));
-        Assert.True(Module1.isj(&same) == (boost.detail.function.pd*)0x1000);
+        Assert.True(Module1.isj(&same) == (boost.detail.function.vtable_base*)0x1000);
         Assert.Equal(new long[] { 0x1001, 7, 8 }, new[] { ((long*)&same)[0], ((long*)&same)[1], ((long*)&same)[2] });
 
         // Any other functor is cloned by its manager, the first word of its vtable.
