@@ -321,7 +321,7 @@ internal partial class Module1
     }
     #endregion
 
-    #region SampleWrapper / ProgressWrapper reverse
+    #region SampleWrapper / ProgressWrapper read back
 
     [SecuritySafeCritical]
     unsafe internal static SampleWrapper dkh(cd* a)
