@@ -15,25 +15,6 @@ internal partial class Module1
 	internal static extern unsafe void delete(void* p0);
 
 	/// <summary>
-	/// The matching operator new, memmove and free of the same C runtime. What the new code
-	/// allocates comes from this operator new, so that the frees above can give it to delete.
-	/// </summary>
-	[DllImport("msvcr100.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "??2@YAPAXI@Z", SetLastError = true)]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe void* @new(ulong p0);
-
-	[DllImport("msvcr100.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "memmove", SetLastError = true)]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe void* memmove(void* p0, void* p1, ulong p2);
-
-	[DllImport("msvcr100.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "free", SetLastError = true)]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe void free(void* p0);
-
-	/// <summary>
 	/// This copy constructor zeroes the whole handle word first, so the instance is left empty if
 	/// the copy done by isk stores nothing.
 	/// </summary>

@@ -7,27 +7,12 @@ using System.Security;
 internal partial class Module1
 {
     #region C runtime
-    // The C runtime's operator delete, operator new, memmove and free, bound by their export
-    // names. Memory from operator new goes back through delete.
+    // The C runtime's operator delete, bound by its export name; the matching operator new is in
+    // Module1.Std.cs.
     [DllImport("msvcr100.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "??3@YAXPAX@Z", SetLastError = true)]
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern unsafe void delete(void* p0);
-
-    [DllImport("msvcr100.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "??2@YAPAXI@Z", SetLastError = true)]
-    [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    internal static extern unsafe void* @new(ulong p0);
-
-    [DllImport("msvcr100.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "memmove", SetLastError = true)]
-    [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    internal static extern unsafe void* memmove(void* p0, void* p1, ulong p2);
-
-    [DllImport("msvcr100.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "free", SetLastError = true)]
-    [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    internal static extern unsafe void free(void* p0);
     #endregion
 
     #region exception and locale

@@ -1,11 +1,32 @@
 using System;
+using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
+using System.Security;
 
 // Standard library members that both parts need, written once over raw words and compiled into
-// each part: the red-black tree under every set of pointers, string assignment, and the types that
-// both parts pass by pointer.
+// each part: the C runtime imports they share, the red-black tree under every set of pointers,
+// string assignment, and the types that both parts pass by pointer.
 internal partial class Module1
 {
+    #region C runtime
+    // The C runtime's operator new, memmove and free, which the code here and each part call. What
+    // they allocate comes from this operator new, so that the parts' frees can give it to delete.
+    [DllImport("msvcr100.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "??2@YAPAXI@Z", SetLastError = true)]
+    [SuppressUnmanagedCodeSecurity]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    internal static extern unsafe void* @new(ulong p0);
+
+    [DllImport("msvcr100.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "memmove", SetLastError = true)]
+    [SuppressUnmanagedCodeSecurity]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    internal static extern unsafe void* memmove(void* p0, void* p1, ulong p2);
+
+    [DllImport("msvcr100.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "free", SetLastError = true)]
+    [SuppressUnmanagedCodeSecurity]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    internal static extern unsafe void free(void* p0);
+    #endregion
+
     #region set tree
     // A node is 40 bytes: _Left, _Parent and _Right in words 0-2, the element at +24, _Color at
     // +32 and _Isnil at +33. A set begins with _Myhead and _Mysize. The head node stands for every
